@@ -113,6 +113,7 @@ namespace ISP
         /// <returns></returns>
         public bool EraseAll(byte eraseCode)
         {
+            // 0x43后发送0xFF 0x00，0x44后发送0xFF 0xFF 0x00
             byte[] data = eraseCode == 0x44 ? new byte[] { 0xFF, 0xFF } : new byte[] { 0xFF };
             return SendCommand(eraseCode) && Send(data, (byte)(eraseCode == 0x44 ? 0x00 : 0xFF));
         }

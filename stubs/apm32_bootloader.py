@@ -170,7 +170,8 @@ class Device:
 
     def go(self):
         address = self.address()
-        if address is None or self.region(address, 1) is None or self.region(address, 1)[0] is not self.flash:
+        found = address is not None and self.region(address, 1)
+        if not found or found[0] is not self.flash:
             return self.send(NACK)
         self.send(ACK)
         raise Reset()
