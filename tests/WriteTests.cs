@@ -209,6 +209,7 @@ namespace ISP.Tests
                     }
                     form.stopRun = true;
                 });
+                stopper.IsBackground = true;
                 stopper.Start();
 
                 RunWrite(form, Reach.TempFile(".bin", Reach.Pattern(64 * 1024, 9)), "8000000");
