@@ -1228,12 +1228,20 @@ namespace ISP
             {
                 GetPorts();
                 CounterLabel.Text = "";
-                // Settings are restored before the step list is loaded. If ProgramFile.config
-                // fails to load, the catch below shows the error and both node lists stay null,
-                // which RunButton_Click reports.
+                // Settings are restored before the step list is loaded. A saved value that fails
+                // to restore is shown by its own catch, so the step list still loads. If
+                // ProgramFile.config fails to load, the catch below shows the error and both node
+                // lists stay null, which RunButton_Click reports.
                 if (System.IO.File.Exists("Config.config"))
                 {
-                    ReadConfigFile("Config.config");
+                    try
+                    {
+                        ReadConfigFile("Config.config");
+                    }
+                    catch (Exception err)
+                    {
+                        ShowError(err.Message);
+                    }
                 }
                 OpenProgramFile();
             }

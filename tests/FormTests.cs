@@ -30,6 +30,31 @@ namespace ISP.Tests
         }
 
         [Fact]
+        public void StartLoadsTheStepsWhenASavedValueFailsToRestore()
+        {
+            // A page above the designer's maximum, as saved after a chip with more pages.
+            File.WriteAllText("Config.config", "<Record><EraseGroup FinalPageUpDown=\"300\" /></Record>");
+            // Closes the error box that the failed value shows.
+            Timer dismiss = new Timer { Interval = 200 };
+            dismiss.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(shown => shown.Modal).ToList())
+                {
+                    open.Close();
+                }
+            };
+            dismiss.Start();
+            using (ISPForm form = new ISPForm())
+            {
+                form.Show();
+                dismiss.Stop();
+                Assert.NotNull(Reach.Get<XmlNodeList>(form, "writeNodeList"));
+                Assert.NotNull(Reach.Get<XmlNodeList>(form, "readNodeList"));
+            }
+            File.Delete("Config.config");
+        }
+
+        [Fact]
         public void ClosingSavesTheSettingsAndTheNextStartRestoresThem()
         {
             using (Device device = new Device(""))
