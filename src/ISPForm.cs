@@ -740,7 +740,7 @@ namespace ISP
             {
                 if (((CheckBox)sender).Name == "W_RDPCheckBox")
                 {
-                    byte RDPCode = 0x00; ;
+                    byte RDPCode = 0x00;
                     if (W_RDPCheckBox.Checked)
                     {
                         RDPCode = 0xFF;
