@@ -1059,7 +1059,6 @@ namespace ISP
         private void AnalysisOptionWord()
         {
             byte[] optByte = function.r_optionWord;
-            Panel V_OptionPanel = W_OptionPanel;
             TextBox[] W_textBox = new TextBox[6] { W_DataText0, W_DataText1, W_WRPText0, W_WRPText1, W_WRPText2, W_WRPText3 };
             Label[] W_label = new Label[4] { W_Optionlabel1, W_Optionlabel2, W_Optionlabel3, W_Optionlabel4 };
             // The option words are taken from function.r_optionWord, highest byte first: label4
@@ -1076,16 +1075,15 @@ namespace ISP
                 }
             }
 
-            Panel y_OptionPanel = R_OptionPanel;
-            TextBox[] Y_textBox = new TextBox[6] { R_DataText0, R_DataText1, R_WRPText0, R_WRPText1, R_WRPText2, R_WRPText3 };
-            Label[] Y_label = new Label[4] { R_Optionlabel1, R_Optionlabel2, R_Optionlabel3, R_Optionlabel4 };
+            TextBox[] R_textBox = new TextBox[6] { R_DataText0, R_DataText1, R_WRPText0, R_WRPText1, R_WRPText2, R_WRPText3 };
+            Label[] R_label = new Label[4] { R_Optionlabel1, R_Optionlabel2, R_Optionlabel3, R_Optionlabel4 };
             j = 4 * 3 + 3;
-            for (int i = Y_label.Length - 1; i >= 0; i--)
+            for (int i = R_label.Length - 1; i >= 0; i--)
             {
-                Y_label[i].Text = "";
+                R_label[i].Text = "";
                 for (int k = 0; k < 4; k++)
                 {
-                    Y_label[i].Text += optByte[j--].ToString("X2");
+                    R_label[i].Text += optByte[j--].ToString("X2");
                 }
             }
 
@@ -1096,21 +1094,21 @@ namespace ISP
             for (int i = 0; i < W_textBox.Length; i++)
             {
                 W_textBox[i].Text = optByte[j].ToString("X2");
-                Y_textBox[i].Text = optByte[j].ToString("X2");
+                R_textBox[i].Text = optByte[j].ToString("X2");
                 j = j + 2;
             }
-            foreach (Control a in y_OptionPanel.Controls)
+            foreach (Control control in R_OptionPanel.Controls)
             {
-                if (a.GetType().Name == "CheckBox")
+                if (control.GetType().Name == "CheckBox")
                 {
                     Boolean flag = false;
-                    CheckBox check = (CheckBox)a;
-                    byte checkBoxCode = Convert.ToByte(a.Tag.ToString(), 16);
+                    CheckBox check = (CheckBox)control;
+                    byte checkBoxCode = Convert.ToByte(control.Tag.ToString(), 16);
                     // Read protection counts as on whenever byte 0 differs from the RDP box's Tag.
                     // Every other box is checked if its Tag bit is set in byte 2. Checking W_
                     // boxes fires Config_CheckedChanged, which rebuilds label1 from the UI rather
                     // than from the raw bytes.
-                    if (a.Name.Contains("RDP"))
+                    if (control.Name.Contains("RDP"))
                     {
                         if (optByte[0] != checkBoxCode)
                         {
@@ -1127,14 +1125,14 @@ namespace ISP
                     check.Checked = flag;
                 }
             }
-            foreach (Control a in V_OptionPanel.Controls)
+            foreach (Control control in W_OptionPanel.Controls)
             {
-                if (a.GetType().Name == "CheckBox")
+                if (control.GetType().Name == "CheckBox")
                 {
                     Boolean flag = false;
-                    CheckBox check = (CheckBox)a;
-                    byte checkBoxCode = Convert.ToByte(a.Tag.ToString(), 16);
-                    if (a.Name.Contains("RDP"))
+                    CheckBox check = (CheckBox)control;
+                    byte checkBoxCode = Convert.ToByte(control.Tag.ToString(), 16);
+                    if (control.Name.Contains("RDP"))
                     {
                         if (optByte[0] != checkBoxCode)
                         {
